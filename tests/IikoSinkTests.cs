@@ -31,15 +31,17 @@ public class IikoSinkTests
     [InlineData(LogEventLevel.Information, "INFO")]
     [InlineData(LogEventLevel.Error, "ERROR")]
     [InlineData(LogEventLevel.Warning, "WARN")]
-    [InlineData(LogEventLevel.Fatal, "WARN")]
+    [InlineData(LogEventLevel.Fatal, "ERROR")]
     [InlineData(LogEventLevel.Debug, "WARN")]
     public void RoutesEachLevel(LogEventLevel level, string word) =>
         Assert.Equal(word + " Order 7" + NewLine, Emit(logger => logger.Write(level, "Order {Number}", 7)));
 
-    [Fact]
-    public void ErrorHandsOnItsException() =>
+    [Theory]
+    [InlineData(LogEventLevel.Error)]
+    [InlineData(LogEventLevel.Fatal)]
+    public void ErrorHandsOnItsException(LogEventLevel level) =>
         Assert.StartsWith("ERROR Payment failed" + NewLine + "System.InvalidOperationException: Drawer jammed",
-            Emit(logger => logger.Error(new InvalidOperationException("Drawer jammed"), "Payment failed")));
+            Emit(logger => logger.Write(level, new InvalidOperationException("Drawer jammed"), "Payment failed")));
 
     [Fact]
     public void FormatProviderRendersTheMessage() =>

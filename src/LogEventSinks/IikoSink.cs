@@ -22,13 +22,13 @@ namespace Plugin.Extension.LogEventSinks
             // Properties are substituted into the template here, so the host receives plain text.
             var message = logEvent.RenderMessage(_formatProvider);
 
-            // Only Error level is routed to Error; Fatal, Debug and Verbose fall through to Warn.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            // Error and Fatal are routed to Error; Debug and Verbose fall through to Warn.
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 // The exception is passed separately so the host log keeps its details.
                 PluginContext.Log.Error(message, logEvent.Exception);
             }
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
             }
